@@ -9,7 +9,7 @@ internal sealed class _SmallBasicProgram
 
 	// Defining global variables
 	private static Primitive img;
-	private static Primitive mash;
+	private static Primitive size;
 	private static Primitive i;
 	private static Primitive j;
 	private static Primitive ind;
@@ -21,7 +21,7 @@ internal sealed class _SmallBasicProgram
 		SmallBasicApplication.BeginProgram();
 		img = File.ReadContents("C:\\Users\\user\\Desktop\\imagedata\\input.txt");
 		GraphicsWindow.Clear();
-		mash = 5;
+		size = 5;
 		GraphicsWindow.Width = 1920;
 		GraphicsWindow.Height = 1080;
 		i = 1;
@@ -40,7 +40,7 @@ internal sealed class _SmallBasicProgram
 					GraphicsWindow.BrushColor = "#FFFFFF";
 				}
 				// Indices start at 1, so squares span 5 to 805 by 5 to 605 pixels.
-				GraphicsWindow.FillRectangle(j * mash, i * mash, mash, mash);
+				GraphicsWindow.FillRectangle(j * size, i * size, size, size);
 				j = j + 1;
 			}
 			i = i + 1;
