@@ -13,7 +13,7 @@ internal sealed class _SmallBasicProgram
 	private static Primitive i;
 	private static Primitive j;
 	private static Primitive ind;
-	private static Primitive tt;
+	private static Primitive hex;
 
 	/// <summary>Entry point into program.</summary>
 	internal static void _Main()
@@ -31,10 +31,10 @@ internal sealed class _SmallBasicProgram
 				ind = Text.GetIndexOf(img, " ");
 				// The length equals the space's position, so the token keeps its trailing space;
 				// the colour is built from it as is.
-				tt = Text.GetSubText(img, 1, ind);
+				hex = Text.GetSubText(img, 1, ind);
 				// Drop the token and its space so the next colour starts at position 1.
 				img = Text.GetSubTextToEnd(img, ind + 1);
-				GraphicsWindow.BrushColor = Text.Append("#", tt);
+				GraphicsWindow.BrushColor = Text.Append("#", hex);
 				// Columns 1 to 3 are always painted white, overriding the read colour.
 				if (j < 4) {
 					GraphicsWindow.BrushColor = "#FFFFFF";
